@@ -1,0 +1,76 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.Video;
+
+public class VidScrBloc5 : MonoBehaviour
+{
+    public VideoPlayer vp;
+    int final;
+    public GameObject FlechaSiguiente;
+    void Awake()
+    {
+        FlechaSiguiente.SetActive(false);
+    }
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+     // Holds at 198 with the next arrow until IrAlFinal sets final to 1.
+     if (final == 0 && vp.frame == 198)
+        {
+            vp.Pause();
+            FlechaSiguiente.SetActive(true);
+        }
+        // Reached only after playback resumes past the pause point.
+        if (vp.frame == 253){
+            SceneManager.LoadScene("bloc6");
+        }
+
+        print(vp.frame);
+    }
+
+
+
+    public void Atras()
+    {
+        FlechaSiguiente.SetActive(false);
+        SceneManager.LoadScene("bloc4");
+    }
+
+     public void Reproducir()
+    {
+        // Hidden because restarting plays before the pause frame again.
+        FlechaSiguiente.SetActive(false);
+        vp.Stop();
+        vp.Play();
+    }
+
+/// <summary>
+/// Seeks to the pause frame and plays on; final 1 prevents a second pause there.
+/// </summary>
+public void IrAlFinal()
+    {
+        FlechaSiguiente.SetActive(false);
+        final = 1;
+        vp.frame = 198;
+        vp.Play();
+    }
+
+    public void casa()
+    {
+        FlechaSiguiente.SetActive(false);
+        SceneManager.LoadScene("bloc0");
+    }
+
+    public void siguiente()
+    {
+        FlechaSiguiente.SetActive(false);
+        SceneManager.LoadScene("bloc6");
+    }
+}
