@@ -36,7 +36,6 @@ namespace UnityEngine
         public Component AddComponent(Type componentType)
         {
             var component = (Component)Activator.CreateInstance(componentType);
-            component.name = componentType.Name;
             component.gameObject = this;
             return component;
         }
