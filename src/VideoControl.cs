@@ -165,13 +165,14 @@ public class VideoControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Each reproducirVF method selects its card and zeroes the timer so the 1.9 s delay restarts.
+    /// Each reproducirVF method selects its card, stops and hides every card's video, and zeroes the
+    /// timer so the 1.9 s delay restarts.
     /// </summary>
     public void reproducirVF()
     {
         fichaDentro = true;
         numeroFicha = 1;
-        videoFichas1.SetActive(false);
+        OcultarVideos();
         currentTime = 0;
     }
 
@@ -179,7 +180,7 @@ public class VideoControl : MonoBehaviour
     {
         fichaDentro = true;
         numeroFicha = 2;
-        videoFichas1.SetActive(false);
+        OcultarVideos();
         currentTime = 0;
     }
 
@@ -187,7 +188,7 @@ public class VideoControl : MonoBehaviour
     {
         fichaDentro = true;
         numeroFicha = 3;
-        videoFichas1.SetActive(false);
+        OcultarVideos();
         currentTime = 0;
     }
 
@@ -195,7 +196,7 @@ public class VideoControl : MonoBehaviour
     {
         fichaDentro = true;
         numeroFicha = 4;
-        videoFichas1.SetActive(false);
+        OcultarVideos();
         currentTime = 0;
     }
 
@@ -203,7 +204,7 @@ public class VideoControl : MonoBehaviour
     {
         fichaDentro = true;
         numeroFicha = 5;
-        videoFichas1.SetActive(false);
+        OcultarVideos();
         currentTime = 0;
     }
 
@@ -211,7 +212,7 @@ public class VideoControl : MonoBehaviour
     {
         fichaDentro = true;
         numeroFicha = 6;
-        videoFichas1.SetActive(false);
+        OcultarVideos();
         currentTime = 0;
     }
 
@@ -288,6 +289,25 @@ public class VideoControl : MonoBehaviour
         fichaDentro = false;
         Cerrar.SetActive (false);
         Pasar.SetActive (false);
+    }
+
+    /// <summary>
+    /// Stops and hides all six videos, as Ocultar does, leaving the timing and the buttons as they are.
+    /// </summary>
+    void OcultarVideos()
+    {
+        vp1.Stop();
+        vp2.Stop();
+        vp3.Stop();
+        vp4.Stop();
+        vp5.Stop();
+        vp6.Stop();
+        videoFichas1.SetActive(false);
+        videoFichas2.SetActive(false);
+        videoFichas3.SetActive(false);
+        videoFichas4.SetActive(false);
+        videoFichas5.SetActive(false);
+        videoFichas6.SetActive(false);
     }
 
         public void BotonesOut()

@@ -180,7 +180,10 @@ public class JobTests
         Fotogramas(150);
         Assert.False(fichas.vp1.isPlaying);
 
+        Motor.Clic("reproducirVF2");
+        Fotogramas(60);
         Motor.Clic("reproducirVF6");
+        Assert.False(fichas.videoFichas2.activeSelf || fichas.vp2.isPlaying);
         Motor.Clic("avanzarFicha");
         Assert.Equal(1, fichas.numeroFicha);
         Fotogramas(60);
