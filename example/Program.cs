@@ -68,7 +68,7 @@ public static class Motor
                 }
             }
         }
-        vivos.ToList().ForEach(s => Llamar(s, "Update"));
+        vivos.ForEach(s => Llamar(s, "Update"));
         CargarPedida();
     }
 
